@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using FileNameEditor;
+using static ModuleToolX.FileNameEditor;
 using System.Drawing.Design;
 
 namespace ModuleToolX
@@ -62,7 +62,7 @@ namespace ModuleToolX
         [CategoryAttribute("Module Source"),
         DescriptionAttribute("The path relative to the main Microsoft Flight Simulator X folder where the game is installed, " +
         "and the client application or library name."),
-        EditorAttribute(typeof(FileNameEditor.FileNameEditor), typeof(UITypeEditor)),
+        EditorAttribute(typeof(FileNameEditor), typeof(UITypeEditor)),
         FilterAttribute("*.exe |*.exe|*.dll |*.dll")]
         public string Path
         {

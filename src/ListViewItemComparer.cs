@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-namespace ModuleToolX
+namespace ModuleToolX.Tookit
 {
     /// <summary>
     /// Inherits the IComparer class to create a way to sort the items in
