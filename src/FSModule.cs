@@ -47,7 +47,7 @@ namespace ModuleToolX
             set { _manualLoad = value; }
         }
 
-        [Category("Name"),
+        [Category("Module Name"),
         DescriptionAttribute("The client application or library name.")]
         public string Name
         {

@@ -6,7 +6,7 @@ using Fireball.Docking;
 namespace ModuleToolX
 {
     /// <summary>
-    /// Side panel that shows and edits the Disabled and ManualLoad flags of the selected module.
+    /// Side panel that shows and edits the file-level Disabled and Launch ManualLoad flags of the active document.
     /// </summary>
     public class XMLFileInfoForm : DockContent
     {
