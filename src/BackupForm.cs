@@ -40,8 +40,9 @@ namespace ModuleToolX
             }
             // The path is set after both handlers are attached, so the watcher only reports
             // changes in the backup folder; the designer sets SynchronizingObject, so FillListView
-            // runs on the UI thread.
-            fileSystemWatcher1.Path = mtxTools.getBackupDirectory();
+            // runs on the UI thread. The trailing backslash is trimmed: Mono cannot watch a path
+            // that ends in one.
+            fileSystemWatcher1.Path = mtxTools.getBackupDirectory().TrimEnd('\\');
         }
         #endregion Constructors
 
