@@ -130,13 +130,12 @@ namespace DevExpress.XtraNavBar
                 Controls.Add(caption);
                 foreach (NavBarItemLink link in group.ItemLinks)
                 {
-                    NavBarItemLink itemLink = link;
                     LinkLabel label = new LinkLabel();
                     label.Text = link.Item.Caption;
                     label.AutoSize = true;
                     label.Margin = new Padding(20, 3, 6, 3);
                     label.Enabled = link.Item.Enabled;
-                    label.LinkClicked += delegate { itemLink.Item.OnLinkClicked(itemLink); };
+                    label.LinkClicked += delegate { link.Item.OnLinkClicked(link); };
                     link.Item.Labels.Add(label);
                     Controls.Add(label);
                 }

@@ -34,11 +34,6 @@ namespace ModuleToolX.Tests
                 .Single(i => i.Name == name);
         }
 
-        private static string[] Names(ListView listView)
-        {
-            return listView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-        }
-
         [Fact]
         public void ListShowsTheBackupsWithCountsAndFiltersByType()
         {

@@ -64,6 +64,11 @@ namespace ModuleToolX.Tests
             return form;
         }
 
+        public static string[] Names(ListView listView)
+        {
+            return listView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
         public static IEnumerable<T> Find<T>(Control root)
         {
             foreach (Control child in root.Controls)
@@ -112,11 +117,6 @@ namespace ModuleToolX.Tests
             return Find<XMLDocForm>(form.dockPanel).Single(d => d.TabText.StartsWith(tabText));
         }
 
-        private static string[] Names(XMLDocForm document)
-        {
-            return document.listView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-        }
-
         private static int Selected(XMLDocForm document)
         {
             return document.listView.SelectedIndices[0];
@@ -134,11 +134,11 @@ namespace ModuleToolX.Tests
 
             XMLDocForm exe = Document(form, "FSX exe.xml");
             XMLDocForm dll = Document(form, "FSX dll.xml");
-            Assert.Equal(new[] { "Tracker" }, Names(exe));
+            Assert.Equal(new[] { "Tracker" }, Names(exe.listView));
             Assert.Equal("-quiet", exe.listView.Items[0].SubItems[4].Text);
             Assert.Equal("Command Line", exe.listView.Columns[4].Text);
             Assert.Equal(4, dll.listView.Columns.Count);
-            Assert.Equal(new[] { "A", "B", "C" }, Names(dll));
+            Assert.Equal(new[] { "A", "B", "C" }, Names(dll.listView));
             Assert.Equal(0, Selected(dll));
             Assert.Same(dll, form.dockPanel.ActiveDocument);
             Assert.Same(dll.FSXAddOn.AddOn[0], Find<PropertyGrid>(form.dockPanel).Single().SelectedObject);
@@ -155,7 +155,7 @@ namespace ModuleToolX.Tests
             typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid, new object[] { new PropertyValueChangedEventArgs(null, "A") });
 
-            Assert.Equal(new[] { "Renamed", "B", "C" }, Names(dll));
+            Assert.Equal(new[] { "Renamed", "B", "C" }, Names(dll.listView));
             Assert.Equal("FSX dll.xml*", dll.TabText);
             Assert.Equal("FSX exe.xml", Document(form, "FSX exe.xml").TabText);
         }
@@ -191,7 +191,7 @@ namespace ModuleToolX.Tests
 
             dll.FSXAddOn.DeleteModule(1, dll.listView);
 
-            Assert.Equal(new[] { "A", "C" }, Names(dll));
+            Assert.Equal(new[] { "A", "C" }, Names(dll.listView));
             Assert.Equal(new[] { "A", "C" }, dll.FSXAddOn.AddOn.Cast<FSModule>().Select(m => m.Name));
             Assert.Equal("FSX dll.xml*", dll.TabText);
         }
@@ -207,18 +207,18 @@ namespace ModuleToolX.Tests
             Assert.True(down.Enabled);
 
             down.PerformClick();
-            Assert.Equal(new[] { "B", "A", "C" }, Names(dll));
+            Assert.Equal(new[] { "B", "A", "C" }, Names(dll.listView));
             Assert.Equal(1, Selected(dll));
             Assert.Equal("FSX dll.xml*", dll.TabText);
             Assert.True(up.Enabled);
 
             down.PerformClick();
-            Assert.Equal(new[] { "B", "C", "A" }, Names(dll));
+            Assert.Equal(new[] { "B", "C", "A" }, Names(dll.listView));
             Assert.False(down.Enabled);
 
             up.PerformClick();
             up.PerformClick();
-            Assert.Equal(new[] { "A", "B", "C" }, Names(dll));
+            Assert.Equal(new[] { "A", "B", "C" }, Names(dll.listView));
             Assert.Equal(0, Selected(dll));
             Assert.False(up.Enabled);
         }
@@ -251,7 +251,7 @@ namespace ModuleToolX.Tests
             Assert.Single(Directory.GetFiles(BackupDirectory, "exe_*.xml"));
             MainForm reloaded = Start();
             reloaded.ExplorerBarEvent("Load FSX Files");
-            Assert.Equal(new[] { "A", "B", "C", "New Module" }, Names(Document(reloaded, "FSX dll.xml")));
+            Assert.Equal(new[] { "A", "B", "C", "New Module" }, Names(Document(reloaded, "FSX dll.xml").listView));
             Assert.Equal("-quiet", Document(reloaded, "FSX exe.xml").listView.Items[0].SubItems[4].Text);
         }
     }
