@@ -162,10 +162,12 @@ namespace ModuleToolX
 						this.LaunchManualLoad = node1.InnerText.ToUpper() == "TRUE";
 						break;
 				}
-				// The fields persist from one Launch.Addon to the next, so a child omitted in a
-				// later entry takes the earlier entry's value.
+				// Each Launch.Addon starts from empty fields, so a child omitted in an entry reads
+				// as empty or false and not as the earlier entry's value.
 				if (node1.Name == "Launch.Addon")
 				{
+					name = path = cmdLine = "";
+					disabled = manualLoad = false;
 					int xmlChildNodes = node1.ChildNodes.Count;
 					for (int i = 0; i < xmlChildNodes; i++)
 					{

@@ -30,7 +30,7 @@ namespace ModuleToolX
         /// values appear bold and what Reset restores.
         /// </summary>
         [CategoryAttribute("Load Properties"),
-        DefaultValueAttribute(true),
+        DefaultValueAttribute(false),
         DescriptionAttribute("Set to True to disable the client.")]
         public bool Disabled
         {

@@ -21,7 +21,8 @@ namespace ModuleToolX
 
 		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
 		{
-			if (value is string)
+			// A null value is a string property not yet set.
+			if (value == null || value is string)
 			{
 				// The filter comes from FilterAttribute on the edited property. Without the
 				// attribute, the dialog keeps its default filter.
@@ -42,24 +43,26 @@ namespace ModuleToolX
 
 		public string EditValue(string value, string filter)
 		{
-			OpenFileDialog dlg = new OpenFileDialog();
-			if (filter != null)
+			using (OpenFileDialog dlg = new OpenFileDialog())
 			{
-				dlg.Filter = filter;
+				if (filter != null)
+				{
+					dlg.Filter = filter;
+				}
+				if ((value != null) && (value.Length > 0))
+				{
+					// A relative value is resolved against the current working directory.
+					dlg.InitialDirectory = System.IO.Path.GetFullPath(value);
+					dlg.FileName = System.IO.Path.GetFullPath(value);
+				}
+				DialogResult result = dlg.ShowDialog();
+				if (result == DialogResult.OK)
+				{
+					return dlg.FileName;
+				}
+				// If the dialog is cancelled, the original value is returned unchanged.
+				return value;
 			}
-			if ((value != null) && (value.Length > 0))
-			{
-				// A relative value is resolved against the current working directory.
-				dlg.InitialDirectory = System.IO.Path.GetFullPath(value);
-				dlg.FileName = System.IO.Path.GetFullPath(value);
-			}
-			DialogResult result = dlg.ShowDialog();
-			if (result == DialogResult.OK)
-			{
-				return dlg.FileName;
-			}
-			// If the dialog is cancelled, the original value is returned unchanged.
-			return value;
 		}
 		/// <summary>
 		/// Put this on a property to pass an OpenFileDialog filter string, such as "XML

@@ -15,7 +15,7 @@ namespace ModuleToolX.Tests
         }
 
         [Fact]
-        public void LoadReadsBooleansInAnyCaseAndCarriesValuesToALaterAddon()
+        public void LoadReadsBooleansInAnyCaseAndGivesAnOmittedChildItsDefault()
         {
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             File.WriteAllText(file,
@@ -33,9 +33,9 @@ namespace ModuleToolX.Tests
             FSModule b = (FSModule)addOn.AddOn[1];
             Assert.True(a.Disabled && a.ManualLoad);
             Assert.Equal("B", b.Name);
-            Assert.True(b.Disabled);
+            Assert.False(b.Disabled);
             Assert.False(b.ManualLoad);
-            Assert.Equal("a.dll", b.Path);
+            Assert.Equal("", b.Path);
         }
 
         [Fact]

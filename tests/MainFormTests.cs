@@ -167,6 +167,27 @@ namespace ModuleToolX.Tests
 
             Assert.IsType<FileNameEditor>(path.GetEditor(typeof(UITypeEditor)));
             Assert.Equal("*.exe |*.exe|*.dll |*.dll", ((FileNameEditor.FilterAttribute)path.Attributes[typeof(FileNameEditor.FilterAttribute)]).Filter);
+
+            // A module whose Path is not yet set opens the dialog too; Cancel keeps it unset.
+            MainForm form = LoadBoth();
+            PropertyGrid grid = Find<PropertyGrid>(form.dockPanel).Single();
+            ((FSModule)grid.SelectedObject)._path = null;
+            grid.Refresh();
+            GridItem root = grid.SelectedGridItem;
+            while (root.Parent != null) root = root.Parent;
+            ITypeDescriptorContext item = (ITypeDescriptorContext)Items(root).Single(i => i.Label == "Path");
+            using (Timer cancel = new Timer { Interval = 500 })
+            {
+                cancel.Tick += delegate { cancel.Stop(); Application.OpenForms[Application.OpenForms.Count - 1].Close(); };
+                cancel.Start();
+
+                Assert.Null(((UITypeEditor)path.GetEditor(typeof(UITypeEditor))).EditValue(item, item, null));
+            }
+        }
+
+        private static IEnumerable<GridItem> Items(GridItem item)
+        {
+            return new[] { item }.Concat(item.GridItems.Cast<GridItem>().SelectMany(Items));
         }
 
         [Fact]
