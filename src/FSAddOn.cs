@@ -145,7 +145,6 @@ namespace ModuleToolX
 			AddOn.Clear();
 			XmlDocument doc = new XmlDocument();
 			doc.XmlResolver = null;
-			FSModule module = new FSModule();
 			doc.Load(XmlFileName);
 
 			for (XmlNode node1 = doc.DocumentElement.FirstChild; node1 != null; node1 = node1.NextSibling)
@@ -156,7 +155,7 @@ namespace ModuleToolX
 						this.FileName = node1.InnerText;
 						break;
 					case "Disabled":
-						this.Disabled = (bool)(node1.InnerText.ToUpper() == "TRUE");
+						this.Disabled = node1.InnerText.ToUpper() == "TRUE";
 						break;
 					case "Launch.ManualLoad":
 						this.LaunchManualLoad = node1.InnerText.ToUpper() == "TRUE";
@@ -177,10 +176,10 @@ namespace ModuleToolX
 								name = node1.ChildNodes[i].InnerText;
 								break;
 							case "Disabled":
-								disabled = (bool)(node1.ChildNodes[i].InnerText.ToUpper() == "TRUE");
+								disabled = node1.ChildNodes[i].InnerText.ToUpper() == "TRUE";
 								break;
 							case "ManualLoad":
-								manualLoad = (bool)(node1.ChildNodes[i].InnerText.ToUpper() == "TRUE");
+								manualLoad = node1.ChildNodes[i].InnerText.ToUpper() == "TRUE";
 								break;
 							case "Path":
 								path = node1.ChildNodes[i].InnerText;
@@ -297,7 +296,6 @@ namespace ModuleToolX
 		/// </summary>
 		public void FillListView(ListView lv)
 		{
-			int count = AddOn.Count;
 			ListViewItem li;
 
 			lv.BeginUpdate();
