@@ -255,9 +255,7 @@ namespace ModuleToolX
                 FSXAddOn.AddOn.Clear();
                 for (int i = 0; i <= AddOnObjT.Length - 1; i++)
                 {
-                    // Every AddOn element must be an FSModule, or this cast throws.
-                    FSModule fsmodul = (FSModule)AddOnObjT[i];
-                    FSXAddOn.AddOn.Add(fsmodul);
+                    FSXAddOn.AddOn.Add(AddOnObjT[i]);
                 }
 
                 // Refilling drops the selection, so it is set again on the moved row.
@@ -291,8 +289,7 @@ namespace ModuleToolX
                 FSXAddOn.AddOn.Clear();
                 for (int i = 0; i <= AddOnObjT.Length - 1; i++)
                 {
-                    FSModule fsmodul = (FSModule)AddOnObjT[i];
-                    FSXAddOn.AddOn.Add(fsmodul);
+                    FSXAddOn.AddOn.Add(AddOnObjT[i]);
                 }
 
                 FSXAddOn.FillListView(listView);
