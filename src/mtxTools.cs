@@ -11,17 +11,17 @@ namespace ModuleToolX
         {
             // The path is cut just before the first occurrence of ProductName, which must be
             // present. Otherwise IndexOf returns -1 and Substring throws.
-            string ModuleTool = VB.FileIO.SpecialDirectories.CurrentUserApplicationData;
+            string ModuleFolder = VB.FileIO.SpecialDirectories.CurrentUserApplicationData;
 
-            int index = ModuleTool.IndexOf(Application.ProductName);
-            ModuleTool = ModuleTool.Substring(0, index);
+            int index = ModuleFolder.IndexOf(Application.ProductName);
+            ModuleFolder = ModuleFolder.Substring(0, index);
             // For ...\company\product\version\ this gives ...\company\Microsoft\FSX\.
-            ModuleTool = ModuleTool + @"Microsoft\FSX\";
-            if (!Directory.Exists(ModuleTool))
+            ModuleFolder = ModuleFolder + @"Microsoft\FSX\";
+            if (!Directory.Exists(ModuleFolder))
             {
-                Directory.CreateDirectory(ModuleTool);
+                Directory.CreateDirectory(ModuleFolder);
             }
-            return ModuleTool;
+            return ModuleFolder;
 
         }
         public static string getBackupDirectory()
