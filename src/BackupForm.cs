@@ -98,12 +98,12 @@ namespace ModuleToolX
             {
                 ListViewItem lsvItem = new ListViewItem();               
 
-                string _Name = file[j].Name;
+                string name = file[j].Name;
                 DateTime dt = file[j].CreationTime;
 
-                if (ShowThisFile(_Name))
+                if (ShowThisFile(name))
                 {
-                    lsvItem.Text = _Name;
+                    lsvItem.Text = name;
                     lsvItem.SubItems.Add(dt.ToShortDateString());
                     lsvItem.SubItems.Add(dt.ToLongTimeString());                    
                     listView.Items.Add(lsvItem);
