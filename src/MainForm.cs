@@ -113,10 +113,8 @@ namespace ModuleToolX
                 case "Save All":
                     foreach (XMLDocForm form in m_XMLDocForms.Values)
                     {
-                        if (form.FSXAddOn.AddOnType != FSAddOnType.Unknown)
-                        {
-                            form.FSXAddOn.SaveFSXml(form.FSXAddOn.AddOnType);
-                        }
+                        // A document that never loaded is Unknown, which SaveFSXml leaves unsaved.
+                        form.FSXAddOn.SaveFSXml(form.FSXAddOn.AddOnType);
                     }
                     break;
                 case "Add":
